@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RenameMe.Tests
+{
+    /// <summary>
+    /// Drives the program's forms as a user would: private controls and handlers are reached by
+    /// name, and a modal dialog is answered from a timer while ShowDialog waits.
+    /// </summary>
+    static class Ui
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static T Get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, Any).GetValue(form);
+        }
+
+        public static object Call(object form, string method, params object[] args)
+        {
+            return form.GetType().GetMethod(method, Any).Invoke(form, args);
+        }
+
+        /// <summary>Clicks a button through its own Click handlers.</summary>
+        public static void Click(object form, string button)
+        {
+            Get<Button>(form, button).PerformClick();
+        }
+
+        /// <summary>
+        /// The next open form of type T (a dialog or a message box) gets answer once it is shown.
+        /// </summary>
+        public static void Answer<T>(Action<T> answer) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                timer.Stop();
+                timer.Dispose();
+                answer(form);
+            };
+            timer.Start();
+        }
+
+        /// <summary>A new main window, shown, on an empty folder of this test's own.</summary>
+        public static FormMain NewMainForm()
+        {
+            Properties.Settings.Default.DoVerUpCheck = false;
+            var form = new FormMain();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static string NewFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "RenameMeTests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+    }
+}
