@@ -61,6 +61,14 @@ namespace RenameMe.Tests
             return form;
         }
 
+        /// <summary>Types the folder into the path box and clicks 再表示; returns the list's grid.</summary>
+        public static DataGridView ListFolder(FormMain form, string folder)
+        {
+            Get<TextBox>(form, "txFolderPath").Text = folder;
+            Click(form, "btnRefresh");
+            return Get<DataGridView>(form, "dataGridView1");
+        }
+
         public static string NewFolder()
         {
             string dir = Path.Combine(Path.GetTempPath(), "RenameMeTests", Guid.NewGuid().ToString("N"));
