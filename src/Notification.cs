@@ -32,7 +32,7 @@ namespace RenameMe
                     return;
 
                 Notification notification = new Notification();
-                string url = "https://updates.example/RenameMe/notification.xml";
+                string url = Settings.Default.NotificationUrl;
                 await Task.Run(() => { notification.DoWork(url); });
 
                 if (notification.IsUpdate())
