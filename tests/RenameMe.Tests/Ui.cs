@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -51,9 +52,40 @@ namespace RenameMe.Tests
             timer.Start();
         }
 
-        /// <summary>A new main window, shown, on an empty folder of this test's own.</summary>
+        /// <summary>
+        /// Every message box shown until the returned timer is disposed is answered; its text is
+        /// added to texts. Mono's MessageBox is a Form that keeps its text in msgbox_text.
+        /// </summary>
+        public static IDisposable AnswerMessageBoxes(DialogResult answer, List<string> texts)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add(Get<string>(box, "msgbox_text"));
+                    box.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Lets the message loop run for the given time, so timers and async work go on.</summary>
+        public static void Wait(int milliseconds)
+        {
+            var until = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>A new main window, shown, with the default settings and no update check.</summary>
         public static FormMain NewMainForm()
         {
+            Properties.Settings.Default.Reset();
             Properties.Settings.Default.DoVerUpCheck = false;
             var form = new FormMain();
             form.Show();
