@@ -40,7 +40,8 @@ namespace RenameMe.Tests
             Settings.Default.btnShowMoreOptions = true;
             Settings.Default.Save();
 
-            (string title, bool mov, bool mp4, bool moreOptions) = default;
+            string title = null;
+            bool mov = true, mp4 = false, moreOptions = false;
             Start(form => (title, mov, mp4, moreOptions) = (form.Text, Ui.Get<CheckBox>(form, "cbMov").Checked,
                 Ui.Get<CheckBox>(form, "cbMp4").Checked, Ui.Get<Panel>(form, "panelMoreOptions").Visible));
 
@@ -85,7 +86,7 @@ namespace RenameMe.Tests
         {
             get
             {
-                string dir = Path.GetDirectoryName(typeof(StartTests).Assembly.Location);
+                string dir = System.AppDomain.CurrentDomain.BaseDirectory;
                 while (!Directory.Exists(Path.Combine(dir, "stubs")))
                     dir = Path.GetDirectoryName(dir);
                 return dir;
