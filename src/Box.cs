@@ -59,11 +59,11 @@ namespace RenameMe {
 		}
 		public static DateTime GetDateTime(BinaryReader br) {
 			long u = Util.GetUint4(br);
-			return MediaItem.Year1904.AddSeconds(u).ToLocalTime();
+			return new DateTime(1904, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(u).ToLocalTime(); // 1904年からの秒(UTC)
 		}
 		TimeSpan GetDuration(BinaryReader br) {
 			long u = Util.GetUint4(br);
-			return new TimeSpan((long)(Util.GetUint4(br) * 10000000 / u + 500) / 1000 * 1000);
+			return new TimeSpan(((long)Util.GetUint4(br) * 10000000 / u + 500) / 1000 * 1000);
 		}
 
 		public readonly long NextOffset;
@@ -127,7 +127,7 @@ namespace RenameMe {
 					do { // meta Atom
 						child = new Box(br);
 						if ((BoxType)child.Type == BoxType.ilst) { // Metadata Item List Atom
-							ilst ilst = new ilst(child).ReadData(br); // 3階
+							udta.ilst ilst = new udta.ilst(child).ReadData(br); // 3階
 							Name = ilst.Name;
 						}
 						br.BaseStream.Position = child.NextOffset;

@@ -433,7 +433,7 @@ namespace RenameMe
                 return (this.RenameFlag == RenameStatus.Disabled) ? RenameStatus.Disabled : RenameStatus.False;
             }
 
-            return RenameStatus.True;
+            return (this.RenameFlag == RenameStatus.Disabled) ? RenameStatus.Disabled : RenameStatus.True;
         }
 
         // ミリ秒をゼロにして新しい日時を取得
@@ -474,6 +474,7 @@ namespace RenameMe
                     item.IsXmpTimeApplied = true;
                     if (item.IsLastWriteTimeApplied && item.CreationTime.CompareTo(item.LastWriteTime) < 0)
                         item.IsLastWriteTimeApplied = false;    // 更新日時の適用よりも適切な日時が xml ファイルにあった場合
+                    item.RenameFlag = RenameStatus.True;    // 日時がなく無効にされていても xml の日時で有効にする
                     item.SetNewFileName();
                 }
             }
