@@ -323,6 +323,7 @@ namespace RenameMe
                         {
                             errors.Add((MediaItem)row.Tag, "削除不可");
                         }
+                        debugMessage = errors.Message;
                         throw new Exception(Properties.Resources.CannotRenameSomeFiles);
                     }
                     // Each sidecar is renamed once per pass, after all media items of that pass.
