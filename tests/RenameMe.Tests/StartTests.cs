@@ -33,7 +33,7 @@ namespace RenameMe.Tests
         [Fact]
         public void MainWindowOpensWithTheSavedSettings()
         {
-            Settings.Default.Reset();
+            Ui.ResetSettings();
             Settings.Default.AssemblyVersion = "1.0";
             Settings.Default.DoVerUpCheck = false;
             Settings.Default.cbMov = false;
@@ -70,7 +70,7 @@ namespace RenameMe.Tests
         {
             string notice = Path.Combine(Ui.NewFolder(), "notification.xml");
             File.WriteAllText(notice, File.ReadAllText(Path.Combine(Repo, "stubs", "notification.xml")).Replace("ver=\"9.9\"", $"ver=\"{ver}\""));
-            Settings.Default.Reset();
+            Ui.ResetSettings();
             Settings.Default.AssemblyVersion = "";
             Settings.Default.NotificationUrl = notice;
             Settings.Default.Save();

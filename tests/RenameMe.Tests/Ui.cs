@@ -82,10 +82,19 @@ namespace RenameMe.Tests
             }
         }
 
+        /// <summary>
+        /// Back to the default settings; Mono's Reset does nothing before a setting has been read.
+        /// </summary>
+        public static void ResetSettings()
+        {
+            _ = Properties.Settings.Default.DoVerUpCheck;
+            Properties.Settings.Default.Reset();
+        }
+
         /// <summary>A new main window, shown, with the default settings and no update check.</summary>
         public static FormMain NewMainForm()
         {
-            Properties.Settings.Default.Reset();
+            ResetSettings();
             Properties.Settings.Default.DoVerUpCheck = false;
             var form = new FormMain();
             form.Show();
