@@ -33,11 +33,6 @@ namespace RenameMe.Tests
             return (form, Ui.ListFolder(form, dir));
         }
 
-        static string[] NewNames(DataGridView grid)
-        {
-            return grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["NewFileName"].Value).ToArray();
-        }
-
         static T Shown<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().Single(f => f.Visible);
@@ -61,7 +56,7 @@ namespace RenameMe.Tests
             Ui.ListFolder(form, dir);
 
             Assert.Equal("{MEMO}_yyyyMMdd", formats.SelectedItem);
-            Assert.Equal(new[] { "MEMO_20210203" }, NewNames(grid));
+            Assert.Equal(new[] { "MEMO_20210203" }, Ui.Column(grid, "NewFileName"));
 
             Ui.Answer<DlgCustomFormat>(dlg =>
             {
@@ -139,11 +134,11 @@ namespace RenameMe.Tests
             Ui.Get<TextBox>(dlg, "txMinute").Text = "-1";
             Ui.Click(dlg, "btnApply");
 
-            Assert.Equal(new[] { "20210203_050406", "20210203_050000" }, NewNames(grid));
+            Assert.Equal(new[] { "20210203_050406", "20210203_050000" }, Ui.Column(grid, "NewFileName"));
 
             Ui.Click(dlg, "btnApplyAll");
 
-            Assert.Equal(new[] { "20210203_050406", "20210203_055900" }, NewNames(grid));
+            Assert.Equal(new[] { "20210203_050406", "20210203_055900" }, Ui.Column(grid, "NewFileName"));
             form.Close();
         }
 

@@ -13,11 +13,6 @@ namespace RenameMe.Tests
     /// </summary>
     public class MainWindowTests
     {
-        static string[] Column(DataGridView grid, string column)
-        {
-            return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value?.ToString()).ToArray();
-        }
-
         [Fact]
         public void ListingAFolderGivesEachMediaFileItsDateAndNewName()
         {
@@ -30,10 +25,10 @@ namespace RenameMe.Tests
 
             var grid = Ui.ListFolder(form, dir);
 
-            Assert.Equal(new[] { "clip", "IMG_1", "IMG_1" }, Column(grid, "FileName"));
-            Assert.Equal(new[] { ".mp4", ".jpg", ".mov" }, Column(grid, "Ext"));
+            Assert.Equal(new[] { "clip", "IMG_1", "IMG_1" }, Ui.Column(grid, "FileName"));
+            Assert.Equal(new[] { ".mp4", ".jpg", ".mov" }, Ui.Column(grid, "Ext"));
             // The video of the same name as the photo takes the photo's date.
-            Assert.Equal(new[] { "20220506_070809", "20200102_030405", "20200102_030405" }, Column(grid, "NewFileName"));
+            Assert.Equal(new[] { "20220506_070809", "20200102_030405", "20200102_030405" }, Ui.Column(grid, "NewFileName"));
             Assert.Equal(Resources.ImageDateApplied, grid.Rows[2].Cells["Note"].Value);
             form.Close();
         }
@@ -53,13 +48,13 @@ namespace RenameMe.Tests
             drop(new[] { Path.Combine(dir, "b.jpg") });
 
             Assert.Equal("", Ui.Get<TextBox>(form, "txFolderPath").Text);
-            Assert.Equal(new[] { "b" }, Column(grid, "FileName"));
+            Assert.Equal(new[] { "b" }, Ui.Column(grid, "FileName"));
 
             using (Ui.AnswerMessageBoxes(DialogResult.OK, texts))
                 drop(new[] { Path.Combine(dir, "a.jpg"), dir });
 
             Assert.Equal(dir, Ui.Get<TextBox>(form, "txFolderPath").Text);
-            Assert.Equal(new[] { "a", "b" }, Column(grid, "FileName"));
+            Assert.Equal(new[] { "a", "b" }, Ui.Column(grid, "FileName"));
             Assert.Equal(new[] { Resources.BothFoldersAndFilesFound }, texts);
             form.Close();
         }
@@ -82,7 +77,7 @@ namespace RenameMe.Tests
 
             var grid = Ui.ListFolder(form, dir);
 
-            Assert.Equal(new[] { first, second }, Column(grid, "NewFileName"));
+            Assert.Equal(new[] { first, second }, Ui.Column(grid, "NewFileName"));
             form.Close();
         }
 
@@ -181,10 +176,10 @@ namespace RenameMe.Tests
             Action<int> click = row => Ui.Call(form, "dataGridView1_CellClick", grid, new DataGridViewCellEventArgs(-1, row));
 
             click(-1);
-            Assert.Equal(new[] { "False", "False" }, Column(grid, "RenameFlag"));
+            Assert.Equal(new[] { "False", "False" }, Ui.Column(grid, "RenameFlag"));
 
             click(-1);
-            Assert.Equal(new[] { "True", "True" }, Column(grid, "RenameFlag"));
+            Assert.Equal(new[] { "True", "True" }, Ui.Column(grid, "RenameFlag"));
             form.Close();
         }
     }

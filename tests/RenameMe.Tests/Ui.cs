@@ -110,6 +110,12 @@ namespace RenameMe.Tests
             return Get<DataGridView>(form, "dataGridView1");
         }
 
+        /// <summary>The shown values of one column of the grid, row by row.</summary>
+        public static string[] Column(DataGridView grid, string column)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value?.ToString()).ToArray();
+        }
+
         public static string NewFolder()
         {
             string dir = Path.Combine(Path.GetTempPath(), "RenameMeTests", Guid.NewGuid().ToString("N"));
