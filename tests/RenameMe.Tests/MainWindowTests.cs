@@ -20,15 +20,22 @@ namespace RenameMe.Tests
             TestFiles.Jpeg(Path.Combine(dir, "IMG_1.jpg"), "2020:01:02 03:04:05");
             TestFiles.Mov(Path.Combine(dir, "IMG_1.mov"), new DateTime(2022, 5, 6, 7, 8, 9));
             TestFiles.Mov(Path.Combine(dir, "clip.mp4"), new DateTime(2022, 5, 6, 7, 8, 9));
+            TestFiles.Jpeg(Path.Combine(dir, "IMG_2.jpg"), null);
+            var created = new DateTimeOffset(new DateTime(2019, 8, 7, 6, 5, 4), TimeZoneInfo.Local.GetUtcOffset(new DateTime(2019, 8, 7)));
+            File.WriteAllText(Path.Combine(dir, "IMG_2.xmp"), "<x:xmpmeta xmlns:x=\"adobe:ns:meta/\" xmlns:photoshop=\"http://ns.adobe.com/photoshop/1.0/\">"
+                + "<photoshop:DateCreated>" + created.ToString("yyyy-MM-ddTHH:mm:sszzz") + "</photoshop:DateCreated></x:xmpmeta>");
             File.WriteAllText(Path.Combine(dir, "notes.txt"), "");
             var form = Ui.NewMainForm();
+            Ui.Get<CheckBox>(form, "cbApplyFileTimestamp").Checked = false;
 
             var grid = Ui.ListFolder(form, dir);
 
-            Assert.Equal(new[] { "clip", "IMG_1", "IMG_1" }, Ui.Column(grid, "FileName"));
-            Assert.Equal(new[] { ".mp4", ".jpg", ".mov" }, Ui.Column(grid, "Ext"));
-            // The video of the same name as the photo takes the photo's date.
-            Assert.Equal(new[] { "20220506_070809", "20200102_030405", "20200102_030405" }, Ui.Column(grid, "NewFileName"));
+            Assert.Equal(new[] { "clip", "IMG_1", "IMG_1", "IMG_2" }, Ui.Column(grid, "FileName"));
+            Assert.Equal(new[] { ".mp4", ".jpg", ".mov", ".jpg" }, Ui.Column(grid, "Ext"));
+            // The video of the same name as the photo takes the photo's date; the photo without
+            // Exif takes the date of its XMP sidecar, even with the last write time not applied.
+            Assert.Equal(new[] { "20220506_070809", "20200102_030405", "20200102_030405", "20190807_060504" }, Ui.Column(grid, "NewFileName"));
+            Assert.Equal(new[] { "True", "True", "True", "True" }, Ui.Column(grid, "RenameFlag"));
             Assert.Equal(Resources.ImageDateApplied, grid.Rows[2].Cells["Note"].Value);
             form.Close();
         }
