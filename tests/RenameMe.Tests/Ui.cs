@@ -35,7 +35,8 @@ namespace RenameMe.Tests
         }
 
         /// <summary>
-        /// The next open form of type T (a dialog or a message box) gets answer once it is shown.
+        /// The next open form of type T (a dialog) gets answer once it is shown; message boxes go
+        /// through AnswerMessageBoxes.
         /// </summary>
         public static void Answer<T>(Action<T> answer) where T : Form
         {
