@@ -310,6 +310,8 @@ namespace RenameMe
                                                                     , Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs
                                                                     , Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
 
+                // Refresh lets DeleteItem see the file as gone, so it only removes the row.
+                item.FileInfo.Refresh();
                 FormMain.Instance.DeleteItem(item);
             }
             catch (System.Exception ex)
@@ -434,9 +436,9 @@ namespace RenameMe
 
                 if (this.Visible)
                 {
-                    // The list starts again from row 0 because the new order changes row
-                    // positions.
-                    FormMain.Instance.ShowPreviewForm(Direction.Forward, 0);
+                    // The list is sorted again in the new order, and the search starts again
+                    // from row 0.
+                    FormMain.Instance.ClickMovieButton();
                 }
             }
         }
@@ -452,7 +454,7 @@ namespace RenameMe
             }
             if (this.Visible)
             {
-                FormMain.Instance.ShowPreviewForm(Direction.Forward, 0);
+                FormMain.Instance.ClickMovieButton();
             }
         }
     }

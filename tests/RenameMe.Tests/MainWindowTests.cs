@@ -150,24 +150,39 @@ namespace RenameMe.Tests
         }
 
         [Fact]
-        public void MovieCheckPairsVideosOfTheSameLengthAndSameNameOnlyNarrowsIt()
+        public void MovieCheckPairsSortsNarrowsAndDeletesVideosOfTheSameLength()
         {
             string dir = Ui.NewFolder();
-            TestFiles.Mov(Path.Combine(dir, "a.mov"), new DateTime(2022, 5, 6, 7, 8, 9));
+            TestFiles.Mov(Path.Combine(dir, "a.mov"), new DateTime(2022, 5, 6, 7, 8, 9), "a");
             TestFiles.Mov(Path.Combine(dir, "b.mov"), new DateTime(2022, 5, 6, 7, 8, 10));
             var form = Ui.NewMainForm();
-            Ui.ListFolder(form, dir);
+            var grid = Ui.ListFolder(form, dir);
 
             Ui.Click(form, "btnMovieCheck");
 
             var preview = FormPreview.Instance;
             var compare = Ui.Get<DataGridView>(preview, "dataGridView1");
-            Assert.Equal(new[] { "a.mov", "b.mov" }, new[] { compare.Columns[1].HeaderText, compare.Columns[3].HeaderText });
+            Func<string[]> pair = () => new[] { compare.Columns[1].HeaderText, compare.Columns[3].HeaderText };
+            Assert.Equal(new[] { "a.mov", "b.mov" }, pair());
             Assert.Equal("=", compare.Rows[0].Cells[2].Value);
 
-            Ui.Get<CheckBox>(preview, "cbSameNameOnly").Checked = true;
+            // サイズ順 sorts the main list again: b.mov, without a title, is smaller and comes first.
+            Ui.Get<RadioButton>(preview, "rdBySize").Checked = true;
+            Assert.Equal(new[] { "b.mov", "a.mov" }, pair());
 
+            Ui.Get<CheckBox>(preview, "cbSameNameOnly").Checked = true;
             Assert.Equal("再生時間が同じ動画なし", Ui.Get<Label>(preview, "label1").Text);
+            Ui.Get<CheckBox>(preview, "cbSameNameOnly").Checked = false;
+            Assert.Equal(new[] { "a.mov", "b.mov" }, pair());
+
+            // 削除 takes the file and its row, with no message.
+            var texts = new List<string>();
+            using (Ui.AnswerMessageBoxes(DialogResult.OK, texts))
+                Ui.Click(preview, "btnDelete1");
+
+            Assert.False(File.Exists(Path.Combine(dir, "a.mov")));
+            Assert.Equal(new[] { "b" }, Ui.Column(grid, "FileName"));
+            Assert.Empty(texts);
             FormPreview.CloseForm();
             form.Close();
         }
