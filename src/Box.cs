@@ -33,10 +33,9 @@ namespace RenameMe {
 			StartPos = br.BaseStream.Position;
 			Size = Util.GetUint4(br);
 			Type = GetType(br);
-			if (Size == 0) {
+			if (Size == 0) { // ファイルの終わりまで
 				IsLast = true;
-				StartPos += 4;
-				Size = Util.GetUint4(br);
+				Size = (ulong)(br.BaseStream.Length - StartPos);
 			}
 			if (Size == 1) {
 				Size = Util.GetUlong(br, 8);

@@ -66,7 +66,7 @@ namespace RenameMe {
 					parent = new BoxHEIC(br);
 					switch (parent.Type) {
 						case BoxType.ftyp:
-							if (((ftyp)parent).MajorBrand != BoxType.heic) {
+							if (new ftyp(parent).ReadData(br).MajorBrand != BoxType.heic) {
 								throw new Exception("Major Brand != heic");
 							}
 							break;
@@ -89,7 +89,7 @@ namespace RenameMe {
 							break;
 					}
 					br.BaseStream.Position = parent.NextOffset;
-				} while (parent.NextOffset <= box.NextOffset);
+				} while (parent.NextOffset < box.NextOffset);
 			}
 		}
 
@@ -185,8 +185,9 @@ namespace RenameMe {
 						uint unknown = Util.GetUint2(br);
 					}
 					uint noOfExtents = Util.GetUint2(br);
+					ulong baseOffset = 0;
 					if (baseOffsetSize != 0) {
-						ulong baseOffset = Util.GetUlong(br, (int)baseOffsetSize);
+						baseOffset = Util.GetUlong(br, (int)baseOffsetSize);
 					}
 					uint extentCount = Util.GetUint2(br);
 					for (int k = 0; k < extentCount; k++) {
@@ -204,7 +205,7 @@ namespace RenameMe {
 						if (extentCount != 1) {
 							throw new Exception("iloc: 非対応HEICファイル(Exif extentCount!=1)");
 						}
-						br.BaseStream.Position = exifOffset;
+						br.BaseStream.Position = (long)baseOffset + exifOffset; // extent の位置は base offset から
 						uint size = Util.GetUint4(br);
 						uint exifheader = Util.GetUint4(br);
 						if (exifheader != 0x45786966) {

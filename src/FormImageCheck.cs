@@ -112,9 +112,8 @@ namespace RenameMe
                 _Instance = null;
                 PlayerL.URL = null;
                 PlayerR.URL = null;
-                // Saves the screen position of the client area's origin, which Load later uses as
-                // the window position.
-                Properties.Settings.Default.FormImageCheck_Loc = this.PointToScreen(Point.Empty);
+                // Saves the window position, which Load restores.
+                Properties.Settings.Default.FormImageCheck_Loc = this.Location;
             }
         }
 
@@ -182,7 +181,7 @@ namespace RenameMe
         {
             if (item == null) {
                 player.URL = null;
-            } else if (PlayerL.URL != item.FilePath) {
+            } else if (player.URL != item.FilePath) {
                 player.URL = item.FilePath;
             }
             // Tag is set even when item is null, so Tag == null means "this side has no file",
@@ -225,6 +224,11 @@ namespace RenameMe
                 return true;
             } else {
                 label1.Text = "比較対象画像がありません。";
+                // The previous pair's symbol and shading are cleared.
+                dataGridView1.Columns[2].HeaderText = "";
+                for (int rowIx = -1; rowIx < 5; rowIx++) {
+                    CompareObjects(0, 0, rowIx);
+                }
                 return false;
             }
         }

@@ -925,7 +925,7 @@ namespace RenameMe
         private void btnRefresh_Click(object sender, EventArgs e)
         {
             // Only callers passing this as sender mark the refresh as coming from this form;
-            // RefreshGridView and the rename path pass null.
+            // RefreshGridView and the rename path pass null. The mark ends with this refresh.
             RefreshCalledFromFormMain = sender == this;
             try
             {
@@ -954,6 +954,7 @@ namespace RenameMe
             }
             Cursor.Current = Cursors.Default;
             progressBar1.Value = 0;
+            RefreshCalledFromFormMain = false;
         }
         private void btnFormatEdit_Click(object sender, EventArgs e)
         {
@@ -970,6 +971,7 @@ namespace RenameMe
                     if (prevFormat!= null && prevFormat.Length > 0 && MessageBox.Show(String.Format(Properties.Resources.CustFormatRemovedForSpaces, prevFormat),
                         Properties.Resources.Confirm, MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.Cancel)
                     {
+                        dlg.Dispose();
                         return;
                     }
                     if (cmbFormat.Items.Count > FormatComboBoxCount) cmbFormat.Items.RemoveAt(cmbFormat.Items.Count-1);
@@ -1047,8 +1049,8 @@ namespace RenameMe
             var cell = (DataGridViewCheckBoxCell)row.Cells[0];
             var item = (MediaItem)row.Tag;
             // btnRename reads RenameFlag, not the cell, so the cell's shown value is copied into
-            // the item here and written back.
-            if (item != null)
+            // the item here and written back; a disabled file stays disabled.
+            if (item != null && item.RenameFlag != MediaItem.RenameStatus.Disabled)
             {
                 item.RenameFlag = ((bool)cell.EditedFormattedValue) ? MediaItem.RenameStatus.True : MediaItem.RenameStatus.False;
                 cell.Value = item.RenameFlag == MediaItem.RenameStatus.True;
@@ -1058,14 +1060,16 @@ namespace RenameMe
         private void SetChcekBoxState(string cellText)
         {
             // The header starts as "□", so the first click unchecks every row and shows "☑". The
-            // next click checks every row whose new name differs and shows "□". Only cell values
-            // change here.
+            // next click checks every row whose new name differs and shows "□". btnRename reads
+            // RenameFlag, so it follows the cells; a disabled file stays disabled.
             bool checked0 = cellText == "☑";
             dataGridView1.TopLeftHeaderCell.Value = checked0 ? "□" : "☑";
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
                 var item1 = (MediaItem)row.Tag;
                 row.Cells[0].Value = item1.FileName == item1.NewFileName ? false : checked0;
+                if (item1.RenameFlag != MediaItem.RenameStatus.Disabled)
+                    item1.RenameFlag = (bool)row.Cells[0].Value ? MediaItem.RenameStatus.True : MediaItem.RenameStatus.False;
             }
         }
 
@@ -1138,7 +1142,7 @@ namespace RenameMe
         {
             try
             {
-                DlgExtChange dlg = new DlgExtChange();
+                using DlgExtChange dlg = new DlgExtChange();
                 if (dlg.ShowDialog() == DialogResult.Cancel) return;
                 var err = new System.Text.StringBuilder();
                 int errCount = 0;
@@ -1171,7 +1175,7 @@ namespace RenameMe
                 if (errCount > 0)
                 {
                     err.Insert(0, "エラーのためリネームできないファイルがあります。(" + errCount.ToString() + "件)\n");
-                    if (errCount >= 20)
+                    if (errCount > 20)
                     {
                         err.Append("\n以下省略\nエラー件数: ").Append(errCount);
                     }

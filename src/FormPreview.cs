@@ -107,7 +107,7 @@ namespace RenameMe
             {
                 _Instance.StopPlayers(true, true);
                 _Instance = null;
-                Properties.Settings.Default.FormPreview_Loc = this.PointToScreen(System.Drawing.Point.Empty);
+                Properties.Settings.Default.FormPreview_Loc = this.Location;
             }
         }
 
@@ -177,7 +177,7 @@ namespace RenameMe
             }
             else
             {
-                if (PlayerL.URL != item.FilePath)
+                if (player.URL != item.FilePath)
                 {
                     player.URL = item.FilePath;
                 }
@@ -234,8 +234,12 @@ namespace RenameMe
             else
             {
                 // When either item is missing, the previous/next/play buttons keep whatever state
-                // they had.
+                // they had; the previous pair's symbol and shading are cleared.
                 this.label1.Text = "再生時間が同じ動画なし";
+                this.dataGridView1.Columns[2].HeaderText = "";
+                CompareObjects(0, 0, this.dataGridView1.Columns[1].HeaderCell.Style, this.dataGridView1.Columns[3].HeaderCell.Style);
+                CompareObjects(0, 0, this.dataGridView1.Rows[2].Cells[1].Style, this.dataGridView1.Rows[2].Cells[3].Style);
+                CompareObjects(0, 0, this.dataGridView1.Rows[3].Cells[1].Style, this.dataGridView1.Rows[3].Cells[3].Style);
                 return false;
             }
         }

@@ -17,10 +17,9 @@ namespace RenameMe {
 		/// meta がない、または読めないファイルは無効にする
 		/// </summary>
 		protected override void HeaderCheck() {
-			FS = new FileStream(FilePath, FileMode.Open, FileAccess.Read, FileShare.Write);
-			BR = new BinaryReader(FS, Encoding.ASCII);
-
 			try {
+				FS = new FileStream(FilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+				BR = new BinaryReader(FS, Encoding.ASCII);
 				bool exit = false; // meta まで検索
 				while (true) {
 					BoxHEIC box = BoxHEIC.GetBox(BR);

@@ -17,11 +17,10 @@ namespace RenameMe {
 		/// 幅と高さで終わる。読めないファイルは無効にする
 		/// </summary>
 		protected override void HeaderCheck() {
-			FS = new FileStream(FilePath, FileMode.Open, FileAccess.Read, FileShare.Write);
-			BR = new BinaryReader(FS, Encoding.ASCII);
-
 			try {
 				this.OriginalCreationTime = this.CreationTime = Year0001; // 撮影日時なし
+				FS = new FileStream(FilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+				BR = new BinaryReader(FS, Encoding.ASCII);
 				if (Util.GetUint2(BR) != 0xFFD8) {
 					throw new Exception("SOI not found");
 				}

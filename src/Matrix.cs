@@ -33,11 +33,11 @@ namespace RenameMe {
 			switch (intBits) {
 				case 2:
 					uint u =  BitConverter.ToUInt32(bytes, 0);
-					Dec = u << 2;
+					Dec = (u << 2) >> 16; // 30ビットの小数部を上位16ビットで持つ
 					switch ((buf[0] & 0b11000000) >> 6) {
 						case 0: Int = 0; break; // 0 or 1.63323115e-315
 						case 1: Int = 1; break; // ?
-						case 2: Int = 0; break; // 0 or 1.63323115e-315
+						case 2: Int = -2; break;
 						case 3: Int = -1; break;
 					}
 					break;

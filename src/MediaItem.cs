@@ -350,8 +350,8 @@ namespace RenameMe
 
             bool needAdjust = false;
             Match m;
-            // With a sequence number every name is already unique, so the "-n" clash suffix is
-            // only added when no "[000]" is present.
+            // A sequence number keeps names apart, but a replace rule may still make two clash,
+            // so the "-n" clash suffix is added with "[000]" too.
             if ((m = reSeqNum.Match(newBasePath)).Success)
             {
                 // シーケンス番号
@@ -360,7 +360,7 @@ namespace RenameMe
                 newBasePath = newBasePath.Replace(from, SeqNum.ToString(to));
                 SeqFormatApplied = true;
             }
-            else if (AdjNum > 0)
+            if (AdjNum > 0)
                 needAdjust = true;
 
             // [.] フォルダ名
@@ -561,7 +561,7 @@ namespace RenameMe
                     int t = ma.Groups[1].Value.CompareTo(mb.Groups[1].Value);
                     if (t != 0)
                         return t;
-                    return int.Parse(ma.Groups[2].Value).CompareTo(int.Parse(mb.Groups[2].Value));
+                    return System.Numerics.BigInteger.Parse(ma.Groups[2].Value).CompareTo(System.Numerics.BigInteger.Parse(mb.Groups[2].Value));
                 }
 
                 return n;

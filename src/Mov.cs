@@ -18,11 +18,10 @@ namespace RenameMe
         /// </summary>
         protected override void HeaderCheck()
         {
-            FS = new FileStream(FilePath, FileMode.Open, FileAccess.Read, FileShare.Write);
-            BR = new BinaryReader(FS, Encoding.ASCII);
-
             try
             {
+                FS = new FileStream(FilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                BR = new BinaryReader(FS, Encoding.ASCII);
                 bool exit = false;  // moov まで検索
                 while (true)
                 {

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
 using RenameMe.Properties;
 using Xunit;
 
@@ -31,11 +33,13 @@ namespace RenameMe.Tests
             Assert.Equal("20210304_050607", item.NewFileName);
         }
 
-        [Fact]
-        public void HeicTakesExifDateAndSizeFromMeta()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void HeicTakesExifDateAndSizeFromMeta(bool baseOffset)
         {
             string path = NewFile("a.heic");
-            TestFiles.Heic(path, "2022:11:12 13:14:15", 4032, 3024);
+            TestFiles.Heic(path, "2022:11:12 13:14:15", 4032, 3024, baseOffset);
 
             var item = new HEIC(path);
 
@@ -54,6 +58,24 @@ namespace RenameMe.Tests
             Assert.Equal(new DateTime(2023, 7, 8, 9, 10, 11), item.CreationTime);
             Assert.Equal(TimeSpan.FromSeconds(10), item.Duration);
             Assert.Equal("海の旅", item.Metadata_Name);
+        }
+
+        [Fact]
+        public void ABatchSortsLongNumberSuffixesAndKeepsSequenceNamesApart()
+        {
+            // The replace rule drops the sequence numbers, so the second name takes "-2".
+            MediaItem.InitWithDateFormat("x[000]/[0-9]+/n/", false, false, false, false);
+            string dir = Ui.NewFolder();
+            foreach (string name in new[] { "a-20200102030406", "a-20200102030405" })
+            {
+                TestFiles.Jpeg(Path.Combine(dir, name + ".jpg"), "2020:01:02 03:04:05");
+                new Jpg(Path.Combine(dir, name + ".jpg"));
+            }
+
+            Assert.True(Task.Run(MediaItem.AdjustNewFileNames).Wait(5000));
+
+            Assert.Equal(new[] { "a-20200102030405", "a-20200102030406" }, MediaItem.ItemList.Select(i => i.FileName));
+            Assert.Equal(new[] { "xn", "xn-2" }, MediaItem.ItemList.Select(i => i.NewFileName));
         }
 
         [Theory]
@@ -82,14 +104,17 @@ namespace RenameMe.Tests
         }
 
         [Theory]
-        [InlineData("a.jpg")]
-        [InlineData("a.heic")]
-        public void UnreadableImageIsDisabled(string name)
+        [InlineData("a.jpg", FileShare.Read)] // a viewer has it open
+        [InlineData("a.heic", FileShare.Read)]
+        [InlineData("a.mov", FileShare.None)] // another program holds it and shares nothing
+        public void UnreadableFileIsDisabled(string name, FileShare share)
         {
             string path = NewFile(name);
             File.WriteAllText(path, "not a picture");
 
-            MediaItem item = name.EndsWith(".jpg") ? (MediaItem)new Jpg(path) : new HEIC(path);
+            MediaItem item;
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, share))
+                item = name.EndsWith(".jpg") ? new Jpg(path) : name.EndsWith(".heic") ? (MediaItem)new HEIC(path) : new Mov(path);
 
             Assert.Equal((MediaItem.RenameStatus.Disabled, Resources.InvalidFile), (item.RenameFlag, item.Note));
         }

@@ -22,20 +22,24 @@ namespace RenameMe.Tests
             TestFiles.Mov(Path.Combine(dir, "clip.mp4"), new DateTime(2022, 5, 6, 7, 8, 9));
             TestFiles.Jpeg(Path.Combine(dir, "IMG_2.jpg"), null);
             var created = new DateTimeOffset(new DateTime(2019, 8, 7, 6, 5, 4), TimeZoneInfo.Local.GetUtcOffset(new DateTime(2019, 8, 7)));
-            File.WriteAllText(Path.Combine(dir, "IMG_2.xmp"), "<x:xmpmeta xmlns:x=\"adobe:ns:meta/\" xmlns:photoshop=\"http://ns.adobe.com/photoshop/1.0/\">"
-                + "<photoshop:DateCreated>" + created.ToString("yyyy-MM-ddTHH:mm:sszzz") + "</photoshop:DateCreated></x:xmpmeta>");
+            Action<string, string> xmp = (name, date) => File.WriteAllText(Path.Combine(dir, name), "<x:xmpmeta xmlns:x=\"adobe:ns:meta/\" "
+                + "xmlns:photoshop=\"http://ns.adobe.com/photoshop/1.0/\"><photoshop:DateCreated>" + date + "</photoshop:DateCreated></x:xmpmeta>");
+            xmp("IMG_2.xmp", created.ToString("yyyy-MM-ddTHH:mm:sszzz"));
+            // A date without an offset is a local time (.ci/run tests in Japan's time zone).
+            TestFiles.Jpeg(Path.Combine(dir, "IMG_3.jpg"), null);
+            xmp("IMG_3.xmp", "2019-08-07T06:05:05");
             File.WriteAllText(Path.Combine(dir, "notes.txt"), "");
             var form = Ui.NewMainForm();
             Ui.Get<CheckBox>(form, "cbApplyFileTimestamp").Checked = false;
 
             var grid = Ui.ListFolder(form, dir);
 
-            Assert.Equal(new[] { "clip", "IMG_1", "IMG_1", "IMG_2" }, Ui.Column(grid, "FileName"));
-            Assert.Equal(new[] { ".mp4", ".jpg", ".mov", ".jpg" }, Ui.Column(grid, "Ext"));
-            // The video of the same name as the photo takes the photo's date; the photo without
+            Assert.Equal(new[] { "clip", "IMG_1", "IMG_1", "IMG_2", "IMG_3" }, Ui.Column(grid, "FileName"));
+            Assert.Equal(new[] { ".mp4", ".jpg", ".mov", ".jpg", ".jpg" }, Ui.Column(grid, "Ext"));
+            // The video of the same name as the photo takes the photo's date; a photo without
             // Exif takes the date of its XMP sidecar, even with the last write time not applied.
-            Assert.Equal(new[] { "20220506_070809", "20200102_030405", "20200102_030405", "20190807_060504" }, Ui.Column(grid, "NewFileName"));
-            Assert.Equal(new[] { "True", "True", "True", "True" }, Ui.Column(grid, "RenameFlag"));
+            Assert.Equal(new[] { "20220506_070809", "20200102_030405", "20200102_030405", "20190807_060504", "20190807_060505" }, Ui.Column(grid, "NewFileName"));
+            Assert.Equal(new[] { "True", "True", "True", "True", "True" }, Ui.Column(grid, "RenameFlag"));
             Assert.Equal(Resources.ImageDateApplied, grid.Rows[2].Cells["Note"].Value);
             form.Close();
         }
@@ -188,20 +192,32 @@ namespace RenameMe.Tests
         }
 
         [Fact]
-        public void TheHeaderCellUnchecksAndChecksEveryRow()
+        public void TheHeaderCellUnchecksAndChecksEveryRowForTheRename()
         {
             string dir = Ui.NewFolder();
             TestFiles.Jpeg(Path.Combine(dir, "a.jpg"), "2020:01:02 03:04:05");
             TestFiles.Jpeg(Path.Combine(dir, "b.jpg"), "2020:01:02 03:04:06");
+            TestFiles.Jpeg(Path.Combine(dir, "c.jpg"), null);
             var form = Ui.NewMainForm();
+            Ui.Get<CheckBox>(form, "cbApplyFileTimestamp").Checked = false;
             var grid = Ui.ListFolder(form, dir);
             Action<int> click = row => Ui.Call(form, "dataGridView1_CellClick", grid, new DataGridViewCellEventArgs(-1, row));
+            Func<string[]> files = () => Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n).ToArray();
 
             click(-1);
-            Assert.Equal(new[] { "False", "False" }, Ui.Column(grid, "RenameFlag"));
+            Assert.Equal(new[] { "False", "False", "False" }, Ui.Column(grid, "RenameFlag"));
+            using (Ui.AnswerMessageBoxes(DialogResult.OK, new List<string>()))
+                Ui.Click(form, "btnRename");
+            Assert.Equal(new[] { "a.jpg", "b.jpg", "c.jpg" }, files());
 
+            // c.jpg has no date: checked with the rest and clicked, it still is not renamed.
             click(-1);
-            Assert.Equal(new[] { "True", "True" }, Ui.Column(grid, "RenameFlag"));
+            click(2);
+            Assert.Equal(new[] { "True", "True", "True" }, Ui.Column(grid, "RenameFlag"));
+            Assert.Equal(MediaItem.RenameStatus.Disabled, ((MediaItem)grid.Rows[2].Tag).RenameFlag);
+            using (Ui.AnswerMessageBoxes(DialogResult.OK, new List<string>()))
+                Ui.Click(form, "btnRename");
+            Assert.Equal(new[] { "20200102_030405.jpg", "20200102_030406.jpg", "c.jpg" }, files());
             form.Close();
         }
     }

@@ -37,16 +37,18 @@ namespace RenameMe.Tests
 
         /// <summary>
         /// ftyp (heic), meta (hdlr, iinf with an Exif item, iloc, iprp/ipco/ispe) and mdat with the
-        /// Exif item; a null date leaves DateTimeOriginal out of the Exif.
+        /// Exif item; a null date leaves DateTimeOriginal out of the Exif. With baseOffset, iloc
+        /// gives the Exif's place as its base offset and an extent offset of 0.
         /// </summary>
-        public static void Heic(string path, string dateTimeOriginal, int width = 4032, int height = 3024)
+        public static void Heic(string path, string dateTimeOriginal, int width = 4032, int height = 3024, bool baseOffset = false)
         {
             byte[] ftyp = Box("ftyp", Ascii("heic"), BE(0, 4), Ascii("mif1"), Ascii("heic"));
             byte[] exif = Concat(BE(6, 4), Ascii("Exif\0\0"), Tiff(dateTimeOriginal, false));
             Func<long, byte[]> meta = offset => FullBox("meta", 0,
                 FullBox("hdlr", 0, BE(0, 4), Ascii("pict"), new byte[13]),
                 FullBox("iinf", 0, BE(1, 2), FullBox("infe", 2, BE(1, 2), BE(0, 2), Ascii("Exif\0"))),
-                FullBox("iloc", 0, new byte[] { 0x44, 0 }, BE(1, 2), BE(1, 2), BE(0, 2), BE(1, 2), BE(offset, 4), BE(exif.Length, 4)),
+                FullBox("iloc", 0, new byte[] { 0x44, (byte)(baseOffset ? 0x40 : 0) }, BE(1, 2), BE(1, 2), BE(0, 2),
+                    baseOffset ? Concat(BE(offset, 4), BE(1, 2), BE(0, 4)) : Concat(BE(1, 2), BE(offset, 4)), BE(exif.Length, 4)),
                 Box("iprp", Box("ipco", FullBox("ispe", 0, BE(width, 4), BE(height, 4)))));
             long exifOffset = ftyp.Length + meta(0).Length + 8;
             File.WriteAllBytes(path, Concat(ftyp, meta(exifOffset), Box("mdat", exif)));
