@@ -74,7 +74,7 @@ namespace RenameMe
             get
             {
                 StringBuilder sb = new StringBuilder();
-                sb.Append(Properties.Resources.ErrorOccured);
+                sb.Append(Properties.Resources.ErrorOccurred);
                 foreach (Error e in ErrMsgList)
                 {
                     // Both names reuse the current Extension, so only the base name is shown as

@@ -140,7 +140,7 @@ namespace RenameMe
             (RowIndex2, btnDelete2.Enabled, dataGridView1.Columns[3].HeaderText) = SetURLtoPlayer(item2, PlayerR);
             SetRowsWithMediaItem(item1, 1);
             SetRowsWithMediaItem(item2, 3);
-            bool bool1 = CompareItemsAndSetResuilts(item1, item2);
+            bool bool1 = CompareItemsAndSetResults(item1, item2);
             btnDelete1.BackColor = btnDelete2.BackColor = ButtonBackColor;
             dataGridView1.ClearSelection();
             Show();
@@ -202,7 +202,7 @@ namespace RenameMe
             dataGridView1.Rows[4].Cells[col].Value = item?.LastWriteTime.ToString();
         }
 
-        private bool CompareItemsAndSetResuilts(MediaItem item1, MediaItem item2)
+        private bool CompareItemsAndSetResults(MediaItem item1, MediaItem item2)
         {
             // Row 4 is not cleared here, but SetRowNames has already cleared it in Show, and it is
             // written below whenever both items exist.

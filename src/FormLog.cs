@@ -40,7 +40,7 @@ namespace RenameMe
         /// Starts a batch with a heading line of the time and the folder; the earlier batches are
         /// kept above it.
         /// </summary>
-        public static void InitWithFoloderPath(string folderPath)
+        public static void InitWithFolderPath(string folderPath)
         {
             AppendLine("[" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + "] " + folderPath);
         }

@@ -294,13 +294,13 @@ namespace RenameMe
 
         private void btnRename_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show(Properties.Resources.ExecBachRename, Properties.Resources.Confirm, MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
+            if (MessageBox.Show(Properties.Resources.ExecBatchRename, Properties.Resources.Confirm, MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
             Cursor.Current = Cursors.WaitCursor;
             int renameCount = 0;
             string debugMessage = "";
             try
             {
-                FormLog.InitWithFoloderPath(txFolderPath.Text);
+                FormLog.InitWithFolderPath(txFolderPath.Text);
                 // Rows are copied into a separate list because entries are removed as they succeed
                 // and each row's Tag is replaced with a fresh item.
                 var rows = new List<DataGridViewRow>();
@@ -344,7 +344,7 @@ namespace RenameMe
                                     item.Xmp.SetFromToFileNames(item);
                                     xmps.Add(item.Xmp);
                                 }
-                                row.Tag = CreateMediItem(new FileInfo(item.NewFilePath));
+                                row.Tag = CreateMediaItem(new FileInfo(item.NewFilePath));
                                 rows.RemoveAt(i--);
                                 // A row that failed on an earlier pass and succeeds now must have
                                 // its recorded error cleared.
@@ -451,7 +451,7 @@ namespace RenameMe
 
             _Instance = this;
             // Counts only the designer's built-in formats. The single custom format, if any, is
-            // appended after them in Form1_Load and always sits at this index; with six built-in
+            // appended after them in FormMain_Load and always sits at this index; with six built-in
             // items it is index 6.
             FormatComboBoxCount = cmbFormat.Items.Count;
             if (cmbFormat.SelectedItem == null) cmbFormat.SelectedIndex = 0;
@@ -459,19 +459,19 @@ namespace RenameMe
 
             StartPosition = FormStartPosition.CenterScreen;
 
-            this.Load += new System.EventHandler(this.Form1_Load);
-            this.Shown += new System.EventHandler(this.Form1_Shown);
+            this.Load += new System.EventHandler(this.FormMain_Load);
+            this.Shown += new System.EventHandler(this.FormMain_Shown);
             this.FormClosing += FormMain_FormClosing;
             this.AllowDrop = true;
-            this.DragEnter += new System.Windows.Forms.DragEventHandler(this.Form1_DragEnter);
-            this.DragDrop += new System.Windows.Forms.DragEventHandler(this.Form1_DragDrop);
+            this.DragEnter += new System.Windows.Forms.DragEventHandler(this.FormMain_DragEnter);
+            this.DragDrop += new System.Windows.Forms.DragEventHandler(this.FormMain_DragDrop);
             dataGridView1.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
 
             panelMoreOptions.Visible = false;
             panelMoreOptions.SendToBack();
         }
 
-        private void Form1_Load(object sender, System.EventArgs e)
+        private void FormMain_Load(object sender, System.EventArgs e)
         {
             txFolderPath.Text = Properties.Settings.Default.FolderPath;
             string savedDateFormat = Properties.Settings.Default.DateFormat;
@@ -546,7 +546,7 @@ namespace RenameMe
         /// </summary>
         public static bool ChangeFileTimestamp => Instance.cbChangeFileTimestamp.Checked;
 
-        private void Form1_Shown(object sender, System.EventArgs e)
+        private void FormMain_Shown(object sender, System.EventArgs e)
         {
             Notification.DoVerCheck();
         }
@@ -596,14 +596,14 @@ namespace RenameMe
             Properties.Settings.Default.btnShowMoreOptions = btnShowMoreOptions.Text == "▲";
         }
 
-        private void Form1_DragEnter(object sender, DragEventArgs e)
+        private void FormMain_DragEnter(object sender, DragEventArgs e)
         {
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
                 e.Effect = DragDropEffects.Copy;
             }
         }
-        private void Form1_DragDrop(object sender, DragEventArgs e)
+        private void FormMain_DragDrop(object sender, DragEventArgs e)
         {
             try
             {
@@ -715,7 +715,7 @@ namespace RenameMe
             SetDataGridViewWithFileInfoArray(dir.GetFiles());
         }
 
-        private MediaItem CreateMediItem(FileInfo file)
+        private MediaItem CreateMediaItem(FileInfo file)
         {
             // Returns null for dot-prefixed or hidden files and for extensions whose checkbox is
             // off.
@@ -798,7 +798,7 @@ namespace RenameMe
                 int v = (++count) * 100 / files.Length;
                 progressBar1.Value = v < 100 ? v : 100;
                 // The returned item is not used here; the rows come from MediaItem.ItemList.
-                CreateMediItem(file);
+                CreateMediaItem(file);
             }
             // Runs once, after every file has been turned into an item.
             MediaItem.AdjustNewFileNames();
@@ -850,7 +850,7 @@ namespace RenameMe
                 }
             }
             // The top-left header shows what the next click does: "□" unchecks all rows, "☑"
-            // checks them; see SetChcekBoxState.
+            // checks them; see SetCheckBoxState.
             dataGridView1.TopLeftHeaderCell.Value = dataGridView1.Rows.Count > 0 ? "□" : "";
         }
         private (bool lastWriteTimeCheckNeeded, bool metadataNameCheckNeeded) SetRowWithItem(DataGridViewRow row, MediaItem item)
@@ -903,10 +903,10 @@ namespace RenameMe
             {
                 row.Cells["lastWriteTime"].Style.BackColor = Color.PaleTurquoise;
                 DateTime time1 = item.LastWriteTime;
-                double delaSeconds = (time1.Subtract(item.CreationTime)).TotalSeconds;
+                double deltaSeconds = (time1.Subtract(item.CreationTime)).TotalSeconds;
                 // Either direction counts; e.g. a write time 12 seconds before or after
                 // CreationTime adds the note.
-                if (Math.Abs(delaSeconds) > 10)
+                if (Math.Abs(deltaSeconds) > 10)
                 {
                     var cell = row.Cells["Note"];
                     cell.Value = cell.Value?.ToString() + "(差>10秒)";
@@ -992,11 +992,11 @@ namespace RenameMe
                             cmbFormat.Items[FormatComboBoxCount] = s;
                         }
                     }
-                    // An unchanged non-empty format already sits in the slot because Form1_Load
+                    // An unchanged non-empty format already sits in the slot because FormMain_Load
                     // appended it, so the last item is that format.
                     cmbFormat.SelectedIndex = cmbFormat.Items.Count - 1;
                 }
-                // An empty string is saved too, which makes Form1_Load skip the custom slot next
+                // An empty string is saved too, which makes FormMain_Load skip the custom slot next
                 // time.
                 Properties.Settings.Default.DateFormat = s;
                 Properties.Settings.Default.FormatIndex = cmbFormat.SelectedIndex;
@@ -1035,7 +1035,7 @@ namespace RenameMe
             {
                 if (e.ColumnIndex == -1)
                 {
-                    SetChcekBoxState(dataGridView1.TopLeftHeaderCell.Value as string);
+                    SetCheckBoxState(dataGridView1.TopLeftHeaderCell.Value as string);
                 }
                 return;
             }
@@ -1057,7 +1057,7 @@ namespace RenameMe
             }
         }
 
-        private void SetChcekBoxState(string cellText)
+        private void SetCheckBoxState(string cellText)
         {
             // The header starts as "□", so the first click unchecks every row and shows "☑". The
             // next click checks every row whose new name differs and shows "□". btnRename reads
@@ -1222,7 +1222,7 @@ namespace RenameMe
                     string currExt = dlg.MiscExtString;
                     if (currExt.Length==0)
                     {
-                        if (MessageBox.Show(Properties.Resources.MiscExtReplacedByAsterrisk,
+                        if (MessageBox.Show(Properties.Resources.MiscExtReplacedByAsterisk,
                             Properties.Resources.Confirm, MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                         {
                             return;

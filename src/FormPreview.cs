@@ -131,7 +131,7 @@ namespace RenameMe
             SetRowsWithMediaItem(item1, 1);
             SetRowsWithMediaItem(item2, 3);
 
-            bool result = CompareItemsAndSetResuilts(item1, item2);
+            bool result = CompareItemsAndSetResults(item1, item2);
 
             btnDelete1.BackColor = btnDelete2.BackColor = this.ButtonBackColor;
             dataGridView1.ClearSelection();
@@ -204,7 +204,7 @@ namespace RenameMe
             this.dataGridView1.Rows[3].Cells[col].Value = item != null ? item.LastWriteTime.ToString() : null;
         }
 
-        private bool CompareItemsAndSetResuilts(MediaItem item1, MediaItem item2)
+        private bool CompareItemsAndSetResults(MediaItem item1, MediaItem item2)
         {
             (this.dataGridView1.Rows[0].Cells[2].Value
             , this.dataGridView1.Rows[1].Cells[2].Value

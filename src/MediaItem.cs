@@ -403,7 +403,7 @@ namespace RenameMe
         private RenameStatus RepetitionCheck(string newFileName)
         {
             int n = newFileName.IndexOf(this.AdjustedFileName);
-            bool repDegin = (n == 0);
+            bool repBegin = (n == 0);
             bool repEnd = (n + this.AdjustedFileName.Length >= newFileName.Length);
 
             if (n >= 0)
@@ -420,11 +420,11 @@ namespace RenameMe
                     // 最初は文字列が一致しているか？
                     string first = newFileName.Substring(0, n);
                     if (this.AdjustedFileName.StartsWith(first))
-                        repDegin = true;
+                        repBegin = true;
                 }
             }
 
-            if (repDegin && repEnd)
+            if (repBegin && repEnd)
             {
                 this.Note = (this.Note == null) ? Properties.Resources.AlreadyRenamedWithFN : this.Note + Properties.Resources.AlreadyRenamedWithFN;
                 this.IsFileNameTimeApplied = this.IsLastWriteTimeApplied = false; // ファイル名でタイムスタンプを更新していて、すでにファイル名に含まれていたならば、ファイル名以外を採用
@@ -491,7 +491,7 @@ namespace RenameMe
 
             ItemList.Sort(new MediaItemCompare());
 
-            var tergetPaths = new HashSet<string>();
+            var targetPaths = new HashSet<string>();
             foreach (var item in ItemList)
             {
                 // Exif/Mov matching
@@ -506,7 +506,7 @@ namespace RenameMe
                 // ハードディスク上で置き換わらないファイルも置換先として取り扱う
                 if (item.RenameFlag == RenameStatus.Disabled)
                 {
-                    tergetPaths.Add(item.FilePath.ToLower());
+                    targetPaths.Add(item.FilePath.ToLower());
                     continue;
                 }
 
@@ -514,7 +514,7 @@ namespace RenameMe
 
                 // Raises the clash counter until the lower-case path is free, since Windows paths
                 // do not differ by case.
-                while (tergetPaths.Contains(np))
+                while (targetPaths.Contains(np))
                 {
                     item.AdjNum++;
                     item.SetNewFileName();
@@ -522,7 +522,7 @@ namespace RenameMe
                 }
 
                 // HDDに存在しなくても、処理の中では処理中なので、項目に登録はしておく必要あり
-                tergetPaths.Add(np);
+                targetPaths.Add(np);
 
                 if (item.IsImageDateApplied)
                     item.Note = Properties.Resources.ImageDateApplied;

@@ -129,18 +129,18 @@ namespace RenameMe.Properties {
         /// <summary>
         ///   エラーが発生しました。 に類似しているローカライズされた文字列を検索します。
         /// </summary>
-        internal static string ErrorOccured {
+        internal static string ErrorOccurred {
             get {
-                return ResourceManager.GetString("ErrorOccured", resourceCulture);
+                return ResourceManager.GetString("ErrorOccurred", resourceCulture);
             }
         }
         
         /// <summary>
         ///   チェックしたファイルを一括リネームします。よろしいですか？ に類似しているローカライズされた文字列を検索します。
         /// </summary>
-        internal static string ExecBachRename {
+        internal static string ExecBatchRename {
             get {
-                return ResourceManager.GetString("ExecBachRename", resourceCulture);
+                return ResourceManager.GetString("ExecBatchRename", resourceCulture);
             }
         }
         
@@ -201,9 +201,9 @@ namespace RenameMe.Properties {
         /// <summary>
         ///   拡張子が空白のため、すべての拡張子(.*)を対象にします。 に類似しているローカライズされた文字列を検索します。
         /// </summary>
-        internal static string MiscExtReplacedByAsterrisk {
+        internal static string MiscExtReplacedByAsterisk {
             get {
-                return ResourceManager.GetString("MiscExtReplacedByAsterrisk", resourceCulture);
+                return ResourceManager.GetString("MiscExtReplacedByAsterisk", resourceCulture);
             }
         }
         
