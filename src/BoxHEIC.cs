@@ -154,8 +154,8 @@ namespace RenameMe {
 				do { // exif -> 384 CDSC でほしいのだけれど 40 dimgで来た
 					child = Box.GetBox(br);
 					uint from = Util.GetUint2(br);
-					uint ReferenceCount = Util.GetUint2(br);
-					if (from == iinf.ExifItemID && ReferenceCount > 0) {
+					uint referenceCount = Util.GetUint2(br);
+					if (from == iinf.ExifItemID && referenceCount > 0) {
 						uint to = Util.GetUint2(br);
 					}
 					if (child.Type == BoxType.mdat || child.NextOffset >= box.NextOffset

@@ -140,11 +140,11 @@ namespace RenameMe
             (RowIndex2, btnDelete2.Enabled, dataGridView1.Columns[3].HeaderText) = SetURLtoPlayer(item2, PlayerR);
             SetRowsWithMediaItem(item1, 1);
             SetRowsWithMediaItem(item2, 3);
-            bool bool1 = CompareItemsAndSetResults(item1, item2);
+            bool found = CompareItemsAndSetResults(item1, item2);
             btnDelete1.BackColor = btnDelete2.BackColor = ButtonBackColor;
             dataGridView1.ClearSelection();
             Show();
-            return bool1;
+            return found;
         }
 
         private void SwapPlayers()
@@ -365,10 +365,10 @@ namespace RenameMe
                 int rowIndex = PlayerL.Tag != null ? RowIndex1 :
                                PlayerR.Tag != null ? RowIndex2 :
                                RowIndex1 - 1;
-                bool bool1 = FormMain.Instance.ShowImageCheckForm(Direction.Back, rowIndex);
+                bool found = FormMain.Instance.ShowImageCheckForm(Direction.Back, rowIndex);
                 // A false result disables only this direction. Show re-enables both buttons
                 // whenever a full pair is shown.
-                if (!bool1) {
+                if (!found) {
                     btnPrev.Enabled = false;
                 }
             } catch (Exception ex) {
@@ -386,8 +386,8 @@ namespace RenameMe
                 int rowIndex = PlayerR.Tag != null ? RowIndex2 :
                                PlayerL.Tag != null ? RowIndex1 :
                                RowIndex2 + 1;
-                bool bool1 = FormMain.Instance.ShowImageCheckForm(Direction.Forward, rowIndex);
-                if (!bool1) {
+                bool found = FormMain.Instance.ShowImageCheckForm(Direction.Forward, rowIndex);
+                if (!found) {
                     btnNext.Enabled = false;
                 }
             } catch (Exception ex) {

@@ -56,7 +56,7 @@ namespace RenameMe
             {
                 FormPreview.CloseForm();
                 dataGridView1.Sort(ImageCheckComparer.GetComparer());
-                DataGridViewRow bestAnchor = null;
+                DataGridViewRow prevRow = null;
                 string basename = null;
                 dataGridView1.ClearSelection();
                 foreach (DataGridViewRow row in dataGridView1.Rows)
@@ -73,13 +73,13 @@ namespace RenameMe
                         // With full-row selection, selecting a cell selects its row. So this fires
                         // only for the first adjacent pair of visible images sharing a BaseName,
                         // and it selects the earlier row of that pair.
-                        if (dataGridView1.SelectedRows.Count == 0 && bestAnchor != null &&
-                            ((MediaItem)bestAnchor.Tag).BaseName == basename)
+                        if (dataGridView1.SelectedRows.Count == 0 && prevRow != null &&
+                            ((MediaItem)prevRow.Tag).BaseName == basename)
                         {
-                            dataGridView1.FirstDisplayedScrollingRowIndex = bestAnchor.Index;
-                            dataGridView1.Rows[bestAnchor.Index].Cells[0].Selected = true;
+                            dataGridView1.FirstDisplayedScrollingRowIndex = prevRow.Index;
+                            dataGridView1.Rows[prevRow.Index].Cells[0].Selected = true;
                         }
-                        bestAnchor = row;
+                        prevRow = row;
                     }
                 }
                 ShowImageCheckForm(Direction.Forward, 0);
@@ -103,19 +103,19 @@ namespace RenameMe
                 System.Windows.Forms.MessageBox.Show("画像がありません。");
                 return false;
             }
-            var defanchor = FindVisibleRow(direction, startRowIndex);
+            var anchorRow = FindVisibleRow(direction, startRowIndex);
             DataGridViewRow dest = null;
             // FindVisibleRow found nothing, so the first row is used even when it is hidden.
-            if (defanchor == null)
+            if (anchorRow == null)
             {
-                defanchor = (DataGridViewRow)dataGridView1.Rows[0];
+                anchorRow = (DataGridViewRow)dataGridView1.Rows[0];
             }
-            var anchor = (MediaItem)defanchor.Tag;
+            var anchor = (MediaItem)anchorRow.Tag;
             var destItem = (MediaItem)null;
             // The numeric value of direction is the step, so it has to be nonzero. The walk
             // compares each visible row with the previous visible one until a pair matches or the
             // grid edge is reached.
-            for (int i = defanchor.Index + (int)direction; i >= 0 && i < dataGridView1.Rows.Count; i += (int)direction)
+            for (int i = anchorRow.Index + (int)direction; i >= 0 && i < dataGridView1.Rows.Count; i += (int)direction)
             {
                 dest = (DataGridViewRow)dataGridView1.Rows[i];
                 if (!dest.Visible)
@@ -123,14 +123,14 @@ namespace RenameMe
                     dest = null;
                     continue;
                 }
-                anchor = (MediaItem)defanchor.Tag;
+                anchor = (MediaItem)anchorRow.Tag;
                 destItem = (MediaItem)dest.Tag;
                 // While Shift is held, the next visible row is taken with no match test, and
                 // RowIndex is not updated.
                 if ((System.Windows.Forms.Control.ModifierKeys & Keys.Shift) == Keys.Shift) break;
                 // Row indexes are stored on the items before the match test so the compare form
                 // can find the rows again.
-                anchor.RowIndex = defanchor.Index;
+                anchor.RowIndex = anchorRow.Index;
                 destItem.RowIndex = dest.Index;
                 // A derived name matches when it starts with the anchor's BaseName. The
                 // destination's BaseName is then overwritten with the anchor's, so later
@@ -140,7 +140,7 @@ namespace RenameMe
                     if (destItem.BaseName != anchor.BaseName) destItem.BaseName = anchor.BaseName;
                     break;
                 }
-                defanchor = dest;
+                anchorRow = dest;
                 dest = null;
             }
             if (dest != null)
@@ -169,9 +169,9 @@ namespace RenameMe
             {
                 FormImageCheck.CloseForm();
                 dataGridView1.Sort(MovieCheckComparer.GetComparer((MovieCheckComparer.SortOrder)Properties.Settings.Default.MovChkSortOrder));
-                DataGridViewRow bestAnchor = null;
-                DataGridViewRow bestDest = null;
-                MediaItem bestAnchorItem = null;
+                DataGridViewRow prevRow = null;
+                DataGridViewRow firstPairRow = null;
+                MediaItem prevItem = null;
                 foreach (DataGridViewRow row in dataGridView1.Rows)
                 {
                     // Each Duration cell is reset to white just before it is compared with the
@@ -186,24 +186,24 @@ namespace RenameMe
                     else
                     {
                         row.Visible = true;
-                        if (bestAnchorItem != null)
+                        if (prevItem != null)
                         {
-                            if (item.HasAlmostSameDuration(bestAnchorItem))
+                            if (item.HasAlmostSameDuration(prevItem))
                             {
                                 // Only the first matching pair is scrolled to and selected; later
                                 // pairs are only coloured.
-                                if (bestDest == null)
+                                if (firstPairRow == null)
                                 {
-                                    bestDest = bestAnchor;
-                                    dataGridView1.FirstDisplayedScrollingRowIndex = bestDest.Index;
-                                    bestDest.Cells[0].Selected = true;
+                                    firstPairRow = prevRow;
+                                    dataGridView1.FirstDisplayedScrollingRowIndex = firstPairRow.Index;
+                                    firstPairRow.Cells[0].Selected = true;
                                 }
-                                var cell = bestAnchor.Cells["Duration"];
+                                var cell = prevRow.Cells["Duration"];
                                 cell.Style.BackColor = row.Cells["Duration"].Style.BackColor = CellColor.Next(cell);
                             }
                         }
-                        bestAnchor = row;
-                        bestAnchorItem = item;
+                        prevRow = row;
+                        prevItem = item;
                     }
                 }
                 // A visible Duration column is what marks movie-check mode for
@@ -224,16 +224,16 @@ namespace RenameMe
                 System.Windows.Forms.MessageBox.Show("動画がありません。");
                 return false;
             }
-            DataGridViewRow defanchor = FindVisibleRow(direction, startRowIndex);
+            DataGridViewRow anchorRow = FindVisibleRow(direction, startRowIndex);
             // FindVisibleRow found nothing, so the first row is used even when it is hidden.
-            if (defanchor == null)
+            if (anchorRow == null)
             {
-                defanchor = dataGridView1.Rows[0];
+                anchorRow = dataGridView1.Rows[0];
             }
             DataGridViewRow dest = null;
             var anchor = (MediaItem)null;
             var destItem = (MediaItem)null;
-            for (int i = defanchor.Index + (int)direction; i >= 0 && i < dataGridView1.Rows.Count; i += (int)direction)
+            for (int i = anchorRow.Index + (int)direction; i >= 0 && i < dataGridView1.Rows.Count; i += (int)direction)
             {
                 dest = (DataGridViewRow)dataGridView1.Rows[i];
                 if (!dest.Visible)
@@ -241,16 +241,16 @@ namespace RenameMe
                     dest = null;
                     continue;
                 }
-                anchor = (MediaItem)defanchor.Tag;
+                anchor = (MediaItem)anchorRow.Tag;
                 destItem = (MediaItem)dest.Tag;
                 if ((System.Windows.Forms.Control.ModifierKeys & Keys.Shift) == Keys.Shift) break;
-                anchor.RowIndex = defanchor.Index;
+                anchor.RowIndex = anchorRow.Index;
                 destItem.RowIndex = dest.Index;
                 // Videos pair only when orientation matches and durations are almost equal; with
                 // the cbSameNameOnly setting on, base names must also be equal.
                 if (anchor.IsLandscape == destItem.IsLandscape && anchor.HasAlmostSameDuration(destItem) &&
                     (!Properties.Settings.Default.cbSameNameOnly || anchor.BaseName == destItem.BaseName)) break;
-                defanchor = dest;
+                anchorRow = dest;
                 dest = null;
             }
             if (dest != null)
@@ -607,10 +607,10 @@ namespace RenameMe
         {
             try
             {
-                bool hasIgnored = false;
-                bool hasIgnored1 = false;
+                bool hasIgnoredFiles = false;
+                bool hasIgnoredFolders = false;
                 // Cleared so the first dropped folder can be told apart: only that folder is used,
-                // and later ones set hasIgnored1. A null Text reads back as an empty string.
+                // and later ones set hasIgnoredFolders. A null Text reads back as an empty string.
                 txFolderPath.Text = (string)null;
                 Cursor.Current = Cursors.WaitCursor;
                 FormPreview.CloseForm();
@@ -634,17 +634,17 @@ namespace RenameMe
                     {
                         if (txFolderPath.Text.Length>0)
                         {
-                            hasIgnored1 = true;
+                            hasIgnoredFolders = true;
                         }
                         else
                         {
                             txFolderPath.Text = filename;
                         }
                         // Once a folder is seen, loose files are no longer used: files before it
-                        // are discarded, and files after it only set hasIgnored.
+                        // are discarded, and files after it only set hasIgnoredFiles.
                         if (list!=null && list.Count > 0)
                         {
-                            hasIgnored = true;
+                            hasIgnoredFiles = true;
                         }
                         list = null;
                     }
@@ -653,7 +653,7 @@ namespace RenameMe
                         string ext = Path.GetExtension(filename).ToLower();
                         if (list == null)
                         {
-                            hasIgnored = true;
+                            hasIgnoredFiles = true;
                         }
                         else
                         {
@@ -679,11 +679,11 @@ namespace RenameMe
                     MessageBox.Show(Properties.Resources.NoValidFoldersOrFilesFound);
                 }
                 var messageBuilder = new StringBuilder();
-                if (hasIgnored1)
+                if (hasIgnoredFolders)
                 {
                     messageBuilder.Append(Properties.Resources.MultipleFoldersFound);
                 }
-                if (hasIgnored)
+                if (hasIgnoredFiles)
                 {
                     messageBuilder.Append(Properties.Resources.BothFoldersAndFilesFound);
                 }
@@ -1062,14 +1062,14 @@ namespace RenameMe
             // The header starts as "□", so the first click unchecks every row and shows "☑". The
             // next click checks every row whose new name differs and shows "□". btnRename reads
             // RenameFlag, so it follows the cells; a disabled file stays disabled.
-            bool checked0 = cellText == "☑";
-            dataGridView1.TopLeftHeaderCell.Value = checked0 ? "□" : "☑";
+            bool check = cellText == "☑";
+            dataGridView1.TopLeftHeaderCell.Value = check ? "□" : "☑";
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
-                var item1 = (MediaItem)row.Tag;
-                row.Cells[0].Value = item1.FileName == item1.NewFileName ? false : checked0;
-                if (item1.RenameFlag != MediaItem.RenameStatus.Disabled)
-                    item1.RenameFlag = (bool)row.Cells[0].Value ? MediaItem.RenameStatus.True : MediaItem.RenameStatus.False;
+                var item = (MediaItem)row.Tag;
+                row.Cells[0].Value = item.FileName == item.NewFileName ? false : check;
+                if (item.RenameFlag != MediaItem.RenameStatus.Disabled)
+                    item.RenameFlag = (bool)row.Cells[0].Value ? MediaItem.RenameStatus.True : MediaItem.RenameStatus.False;
             }
         }
 
@@ -1149,15 +1149,15 @@ namespace RenameMe
                 int renameCount = 0;
                 foreach (DataGridViewRow row in dataGridView1.Rows)
                 {
-                    var item1 = (MediaItem)row.Tag;
+                    var item = (MediaItem)row.Tag;
                     // CurrExt is compared with the lowercased extension, so it must be lowercase
                     // and include the leading dot.
-                    if (item1.Extension.ToLower() == dlg.CurrExt)
+                    if (item.Extension.ToLower() == dlg.CurrExt)
                     {
-                        string newname = Path.ChangeExtension(item1.FilePath, dlg.NewExt);
+                        string newname = Path.ChangeExtension(item.FilePath, dlg.NewExt);
                         try
                         {
-                            item1.FileInfo.MoveTo(newname);
+                            item.FileInfo.MoveTo(newname);
                             renameCount++;
                         }
                         catch (Exception ex)
@@ -1166,7 +1166,7 @@ namespace RenameMe
                             // of them.
                             if (errCount < 20)
                             {
-                                err.Append(item1.FileName).Append(item1.Extension).Append(' ').Append(ex.Message);
+                                err.Append(item.FileName).Append(item.Extension).Append(' ').Append(ex.Message);
                             }
                             errCount++;
                         }
