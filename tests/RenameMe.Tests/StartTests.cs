@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using RenameMe.Properties;
@@ -11,7 +12,8 @@ namespace RenameMe.Tests
     {
         /// <summary>
         /// Runs Program.Main as the program starts; whenShown gets the main window once it is
-        /// shown, and the window is then closed.
+        /// shown, and the window is then closed. Not while a message box is open: Mono's modal
+        /// loop would take the quit message, and Application.Run would never return.
         /// </summary>
         static void Start(System.Action<FormMain> whenShown)
         {
@@ -19,7 +21,7 @@ namespace RenameMe.Tests
             idle = (s, e) =>
             {
                 var form = FormMain.Instance;
-                if (form == null || !form.Visible)
+                if (form == null || !form.Visible || Application.OpenForms.Cast<Form>().Any(f => f.Modal))
                     return;
                 Application.Idle -= idle;
                 whenShown(form);
