@@ -106,7 +106,7 @@ namespace RenameMe {
 				Box child;
 				do { // NeroMetaTag（3層）
 					child = new Box(br);
-					switch ((BoxType)child.Type) {
+					switch (child.Type) {
 						case BoxType.meta:
 							Meta = new meta(child, br);
 							break;
@@ -125,7 +125,7 @@ namespace RenameMe {
 					Box child;
 					do { // meta Atom
 						child = new Box(br);
-						if ((BoxType)child.Type == BoxType.ilst) { // Metadata Item List Atom
+						if (child.Type == BoxType.ilst) { // Metadata Item List Atom
 							udta.ilst ilst = new udta.ilst(child).ReadData(br); // 3階
 							Name = ilst.Name;
 						}
@@ -141,7 +141,7 @@ namespace RenameMe {
 					Box child;
 					do {
 						child = new Box(br);
-						if ((BoxType)child.Type == BoxType.Cnam) { // nam = name of content
+						if (child.Type == BoxType.Cnam) { // nam = name of content
 							Name = new TextAtom(br).Text;
 							break; // 4階
 						}
@@ -184,7 +184,7 @@ namespace RenameMe {
 				Box child;
 				do {
 					child = new Box(br);
-					switch ((BoxType)child.Type) {
+					switch (child.Type) {
 						case BoxType.ilst:
 							Ilst = new ilst(child).ReadData(br);
 							break;
@@ -374,7 +374,7 @@ namespace RenameMe {
 				Flags = br.ReadBytes(3);
 				int entryCount = Util.GetInt4(br);
 				for (int i = 0; i < entryCount; i++) {
-					DataEnt file = new DataEnt(br);
+					new DataEnt(br);
 					if (this.NextOffset <= br.BaseStream.Position) {
 						break;
 					}

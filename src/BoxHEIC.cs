@@ -115,7 +115,7 @@ namespace RenameMe {
 					}
 					if (child.ItemType == BoxType.mdat || child.NextOffset >= NextOffset
 						|| child.NextOffset <= StartPos
-						|| child.NextOffset == 0 || child.NextOffset == 0) {
+						|| child.NextOffset == 0) {
 						break;
 					}
 					br.BaseStream.Position = child.NextOffset;
@@ -156,7 +156,7 @@ namespace RenameMe {
 					uint from = Util.GetUint2(br);
 					uint referenceCount = Util.GetUint2(br);
 					if (from == iinf.ExifItemID && referenceCount > 0) {
-						uint to = Util.GetUint2(br);
+						Util.GetUint2(br); // to
 					}
 					if (child.Type == BoxType.mdat || child.NextOffset >= box.NextOffset
 							|| child.NextOffset <= box.StartPos
@@ -182,9 +182,9 @@ namespace RenameMe {
 				for (int j= 0; j < itemCount; j++) {
 					uint id = Version < 2? Util.GetUint2(br): Util.GetUint4(br);
 					if (Version > 0) {
-						uint unknown = Util.GetUint2(br);
+						Util.GetUint2(br); // reserved + construction method
 					}
-					uint noOfExtents = Util.GetUint2(br);
+					Util.GetUint2(br); // data reference index
 					ulong baseOffset = 0;
 					if (baseOffsetSize != 0) {
 						baseOffset = Util.GetUlong(br, (int)baseOffsetSize);
@@ -193,25 +193,25 @@ namespace RenameMe {
 					for (int k = 0; k < extentCount; k++) {
 						if (Version > 0 && indexSize > 0) {
 							if (indexSize != 2) {
-								uint extentIndex = Util.GetUint4(br);
+								Util.GetUint4(br); // extent index
 							} else {
-								uint extentIndex = Util.GetUint2(br);
+								Util.GetUint2(br); // extent index
 							}
 						}
 						exifOffset = Util.GetUint4(br);
-						uint length = Util.GetUint4(br);
+						Util.GetUint4(br); // extent length
 					}
 					if (id == iinf.ExifItemID) {
 						if (extentCount != 1) {
 							throw new Exception("iloc: 非対応HEICファイル(Exif extentCount!=1)");
 						}
 						br.BaseStream.Position = (long)baseOffset + exifOffset; // extent の位置は base offset から
-						uint size = Util.GetUint4(br);
+						Util.GetUint4(br); // TIFF header offset
 						uint exifheader = Util.GetUint4(br);
 						if (exifheader != 0x45786966) {
 							throw new Exception("Exif not found");
 						}
-						uint null2 = Util.GetUint2(br);
+						Util.GetUint2(br); // "\0\0" after "Exif"
 						Exif exif = new Exif(br);
 						string dt = exif.GetDateTimeOriginal();
 						if (dt == null) {

@@ -2,7 +2,6 @@ namespace RenameMe {
 	public class Config {
 		public static string Version {
 			get {
-				var build = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Revision;
 				
 				var ss = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString().Split(new char[] {'.'});
 				string v = ss[0] + "." + ss[1];

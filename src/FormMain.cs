@@ -108,16 +108,16 @@ namespace RenameMe
             // FindVisibleRow found nothing, so the first row is used even when it is hidden.
             if (anchorRow == null)
             {
-                anchorRow = (DataGridViewRow)dataGridView1.Rows[0];
+                anchorRow = dataGridView1.Rows[0];
             }
             var anchor = (MediaItem)anchorRow.Tag;
-            var destItem = (MediaItem)null;
+            MediaItem destItem = null;
             // The numeric value of direction is the step, so it has to be nonzero. The walk
             // compares each visible row with the previous visible one until a pair matches or the
             // grid edge is reached.
             for (int i = anchorRow.Index + (int)direction; i >= 0 && i < dataGridView1.Rows.Count; i += (int)direction)
             {
-                dest = (DataGridViewRow)dataGridView1.Rows[i];
+                dest = dataGridView1.Rows[i];
                 if (!dest.Visible)
                 {
                     dest = null;
@@ -231,11 +231,11 @@ namespace RenameMe
                 anchorRow = dataGridView1.Rows[0];
             }
             DataGridViewRow dest = null;
-            var anchor = (MediaItem)null;
-            var destItem = (MediaItem)null;
+            MediaItem anchor = null;
+            MediaItem destItem = null;
             for (int i = anchorRow.Index + (int)direction; i >= 0 && i < dataGridView1.Rows.Count; i += (int)direction)
             {
-                dest = (DataGridViewRow)dataGridView1.Rows[i];
+                dest = dataGridView1.Rows[i];
                 if (!dest.Visible)
                 {
                     dest = null;
@@ -381,7 +381,6 @@ namespace RenameMe
             }
             catch (Exception ex)
             {
-                string debugtext = "";
                 // The extra hint is added only when the collected errors contain this exact text,
                 // so it depends on the language of the exception messages.
                 if (debugMessage.Contains("パスへのアクセスは拒否されました"))
@@ -389,7 +388,7 @@ namespace RenameMe
                     debugMessage = "「コントロールされたフォルダーアクセス」でファイル変更が拒否された可能性があります。\n"
                         + debugMessage;
                 }
-                string message = ex.Message + "\n" + debugtext + debugMessage;
+                string message = ex.Message + "\n" + debugMessage;
                 // Caps the dialog text at 500 characters, then appends the "and more" resource.
                 if (message.Length > 500)
                 {
@@ -611,7 +610,7 @@ namespace RenameMe
                 bool hasIgnoredFolders = false;
                 // Cleared so the first dropped folder can be told apart: only that folder is used,
                 // and later ones set hasIgnoredFolders. A null Text reads back as an empty string.
-                txFolderPath.Text = (string)null;
+                txFolderPath.Text = null;
                 Cursor.Current = Cursors.WaitCursor;
                 FormPreview.CloseForm();
                 FormImageCheck.CloseForm();
@@ -725,7 +724,7 @@ namespace RenameMe
                 return null;
             }
             string ext = file.Extension.ToLower();
-            switch (file.Extension.ToLower())
+            switch (ext)
             {
                 case ".mov":
                     if (cbMov.Checked)
@@ -902,8 +901,7 @@ namespace RenameMe
             if (item.IsLastWriteTimeApplied)
             {
                 row.Cells["lastWriteTime"].Style.BackColor = Color.PaleTurquoise;
-                DateTime time1 = item.LastWriteTime;
-                double deltaSeconds = (time1.Subtract(item.CreationTime)).TotalSeconds;
+                double deltaSeconds = item.LastWriteTime.Subtract(item.CreationTime).TotalSeconds;
                 // Either direction counts; e.g. a write time 12 seconds before or after
                 // CreationTime adds the note.
                 if (Math.Abs(deltaSeconds) > 10)
@@ -962,8 +960,7 @@ namespace RenameMe
             var dlg = new DlgCustomFormat(prevFormat);
             if (dlg.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
             {
-                string s = dlg.FormatString;
-                s = s.Trim();
+                string s = dlg.FormatString.Trim();
                 if (s.Length == 0)
                 {
                     // Confirmation is asked only when a custom format existed. Clearing removes
@@ -1076,7 +1073,6 @@ namespace RenameMe
         public void DeleteItem(MediaItem item)
         {
             if (item == null) return;
-            var errmsg = new System.Text.StringBuilder();
             try
             {
                 if (item.FileInfo.Exists)
@@ -1108,8 +1104,7 @@ namespace RenameMe
             }
             catch (Exception ex)
             {
-                errmsg.Append(ex.Message);
-                MessageBox.Show(errmsg.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -54,7 +54,7 @@ namespace RenameMe {
 		/// 浮動小数点値を返す
 		/// </summary>
 		public float FloatValue {
-			get {return (float)(this.Int + (float)this.Dec / 65536); }
+			get {return this.Int + (float)this.Dec / 65536; }
 		}
 	}
 }

@@ -156,7 +156,7 @@ namespace RenameMe
         {
             // FFD8 と暗黙のFF E1 はすでに読んでる
             JpgMarker.Tag tag = Util.GetJpgMarker(BR, 4);
-            Int16 exifDataLen = BR.ReadInt16();
+            BR.ReadInt16(); // Exif data length
 
             if (tag == JpgMarker.Tag.Exif)
             {
@@ -453,7 +453,7 @@ namespace RenameMe
             foreach (Match m in Regex.Matches(DateFormat, "({([^{}]*)})"))
             {
                 string keyString = "{" + n++ + "}";    // {1} {2} ....
-                DateFormat = DateFormat.Replace(m.Groups[1].Value.ToString(), keyString);
+                DateFormat = DateFormat.Replace(m.Groups[1].Value, keyString);
                 ConstEscapeDict.Add(keyString, m.Groups[2].Value);   // 中身
             }
         }

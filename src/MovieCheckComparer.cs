@@ -10,7 +10,7 @@ namespace RenameMe
         {
             // Both orders put landscape items before portrait ones and then sort by duration; only
             // the tie-breakers differ.
-            return (sortOrder == SortOrder.ByName) ? new RowComparerByName() : (IComparer)new RowComparerBySize();
+            return (sortOrder == SortOrder.ByName) ? new RowComparerByName() : new RowComparerBySize();
         }
 
         public class RowComparer : IComparer

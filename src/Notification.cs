@@ -56,8 +56,8 @@ namespace RenameMe
                 item = (XmlElement)rootElement.SelectSingleNode("message");
                 Message = new MsgPair
                 {
-                    jp = ((XmlElement)item.SelectSingleNode("jp")).InnerText,
-                    en = ((XmlElement)item.SelectSingleNode("en")).InnerText,
+                    jp = item.SelectSingleNode("jp").InnerText,
+                    en = item.SelectSingleNode("en").InnerText,
                 };
             }
             catch (Exception) { }

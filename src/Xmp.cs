@@ -32,7 +32,7 @@ namespace RenameMe
                 XmlDocument doc = new XmlDocument();
                 using (XmlReader reader = XmlReader.Create(filePath, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }))
                     doc.Load(reader);
-                string dateCreated = ((XmlElement)doc.DocumentElement.GetElementsByTagName("photoshop:DateCreated").Item(0)).InnerText;
+                string dateCreated = doc.DocumentElement.GetElementsByTagName("photoshop:DateCreated").Item(0).InnerText;
                 this.DateCreated = DateTime.Parse(dateCreated, null, System.Globalization.DateTimeStyles.AssumeLocal).ToLocalTime(); // オフセットなしは現地時刻
             }
             catch
