@@ -207,8 +207,7 @@ namespace RenameMe {
 						}
 						br.BaseStream.Position = (long)baseOffset + exifOffset; // extent の位置は base offset から
 						Util.GetUint4(br); // TIFF header offset
-						uint exifheader = Util.GetUint4(br);
-						if (exifheader != 0x45786966) {
+						if (Box.GetType(br) != BoxType.Exif) {
 							throw new Exception("Exif not found");
 						}
 						Util.GetUint2(br); // "\0\0" after "Exif"
