@@ -129,7 +129,7 @@ namespace RenameMe
         public string Note { get; set; }    // 「名称重複」などのエラー情報も含む
 
         protected int AdjNum { get; set; }
-        protected static int _SeqNum { get; private set; }
+        protected static int NextSeqNum { get; private set; }
         private int SeqNum { get; set; }
         public string FolderPath => FileInfo.Directory.FullName + @"\";    // Fileinfo.Dorectory はルートフォルダでは null だが、（不完全）パス名がファイル名の場合はこのルートフォルダ配下だから、これでも大丈夫・・・・
 
@@ -235,7 +235,7 @@ namespace RenameMe
 
             ImageItemDictionary = exifMovMatching ? new Dictionary<string, MediaItem>() : null;
 
-            _SeqNum = 1;
+            NextSeqNum = 1;
         }
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace RenameMe
 
             this.FileInfo = new FileInfo(filePath);
 
-            this.SeqNum = _SeqNum++;
+            this.SeqNum = NextSeqNum++;
             this.SeqFormatApplied = false;
             this.RenameFlag = RenameStatus.True;
 
