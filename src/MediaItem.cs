@@ -348,10 +348,7 @@ namespace RenameMe
 
             string newBasePath = MakeNewFileName(NewCreationTime);
 
-            bool needAdjust = false;
             Match m;
-            // A sequence number keeps names apart, but a replace rule may still make two clash,
-            // so the "-n" clash suffix is added with "[000]" too.
             if ((m = reSeqNum.Match(newBasePath)).Success)
             {
                 // シーケンス番号
@@ -360,8 +357,6 @@ namespace RenameMe
                 newBasePath = newBasePath.Replace(from, SeqNum.ToString(to));
                 SeqFormatApplied = true;
             }
-            if (AdjNum > 0)
-                needAdjust = true;
 
             // [.] フォルダ名
             if(newBasePath.Contains("[.]") && FolderName != null)
@@ -389,8 +384,9 @@ namespace RenameMe
             if (Properties.Settings.Default.cbKeepHEVC && this.FileName.EndsWith("_HEVC"))
                 newBasePath += "_HEVC";
 
-            // 調整
-            if (needAdjust)
+            // 調整: a sequence number keeps names apart, but a replace rule may still make two
+            // clash, so the "-n" clash suffix is added with "[000]" too.
+            if (AdjNum > 0)
                 newBasePath = newBasePath + "-" + (AdjNum + 1).ToString();
 
             // Note の設定
